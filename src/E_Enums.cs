@@ -5,25 +5,6 @@ using System.Globalization;
 namespace CalculationLib
 {
     /// <summary>
-    /// Тип пола пациента.
-    /// </summary>
-    public enum E_Sex
-    {
-        /// <summary>
-        /// Пол не определен
-        /// </summary>
-        Undefined = 0,
-        /// <summary>
-        /// Мужской
-        /// </summary>
-        Male = 1, 
-        /// <summary>
-        /// Женский
-        /// </summary>
-        Female = 2
-    }
-
-    /// <summary>
     /// Maps E_DigitalResultPrefix to and from its comparison sign, with EqualTo as the empty
     /// string. DigitalTestResult.ToString and Parse depend on these exact strings.
     /// </summary>
@@ -191,21 +172,6 @@ namespace CalculationLib
             // Unboxes to int, which also accepts a boxed E_Sex.
             return (int)value;
         }
-    }
-
-    /// <summary>
-    ///  Тип точки - контрольная или рабочая
-    /// </summary>
-    public enum E_PointType
-    {
-        /// <summary>
-        /// рабочая точка
-        /// </summary>
-        Sample = 0,
-        /// <summary>
-        /// контрольная точка
-        /// </summary>
-        Control = 1
     }
 
     /// <summary>
