@@ -334,7 +334,7 @@ namespace CalculationLib
             }
             else
             {
-                return value.ToString();
+                return value.ToString(numberFormatInfo);
             }
         }
 
@@ -375,7 +375,7 @@ namespace CalculationLib
             }
             else
             {
-                return value.ToString();
+                return value.ToString(numberFormatInfo);
             }
         }
     }
