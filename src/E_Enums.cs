@@ -12,8 +12,8 @@ namespace CalculationLib
     {
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            // Any non-string value is unboxed as int and returned as an int, not as the enum. Null
-            // or any other boxed type throws.
+            // Any non-string value is unboxed as int and returned as the enum. Null or any other
+            // boxed type throws.
             if (value is string)
             {
                 // Both the empty string and any unknown string map to EqualTo, so converting from
@@ -36,7 +36,7 @@ namespace CalculationLib
                 return E_DigitalResultPrefix.EqualTo;
             }
             else
-                return (int)value;
+                return (E_DigitalResultPrefix)(int)value;
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
@@ -63,7 +63,7 @@ namespace CalculationLib
                 }
             }
             else
-                return (E_DigitalResultPrefix)value;
+                return (int)(E_DigitalResultPrefix)value;
         }
 
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
@@ -119,7 +119,7 @@ namespace CalculationLib
                 return E_Sex.Undefined;
             }
             else
-                return (int)value;
+                return (E_Sex)(int)value;
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
@@ -138,7 +138,7 @@ namespace CalculationLib
                 }
             }
             else
-                return (E_Sex)value;
+                return (int)(E_Sex)value;
         }
 
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
@@ -211,7 +211,7 @@ namespace CalculationLib
                 return E_PointType.Sample;
             }
             else
-                return (int)value;
+                return (E_PointType)(int)value;
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
@@ -230,7 +230,7 @@ namespace CalculationLib
                 }
             }
             else
-                return (E_PointType)value;
+                return (int)(E_PointType)value;
         }
 
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
