@@ -309,10 +309,10 @@ namespace CalculationLib
         /// <returns>Строковое представление входного значения в экспоненциальной форме</returns>
         public static string ToStringInExponentialForm_E(double value)
         {
-            double val1 = Math.Abs(value);
+            double absValue = Math.Abs(value);
             // Zero and magnitudes from 0.001 up to but excluding 1000 stay in plain notation;
             // everything else is written in exponent form.
-            if (val1 != 0.0 && (val1 >= 1000 || val1 < 0.001))
+            if (absValue != 0.0 && (absValue >= 1000 || absValue < 0.001))
             {
                 // 'E2' gives two decimals and a signed exponent of at least three digits, e.g.
                 // 12345 gives '1.23E+004'.
@@ -350,8 +350,8 @@ namespace CalculationLib
         public static string ToStringInExponentialForm_10(double value, char powerSymbol = '^')
         {
             // Same range rule as the E form; the 'E2' text is then rewritten as m*10^e.
-            double val1 = Math.Abs(value);
-            if (val1 != 0.0 && (val1 >= 1000 || val1 < 0.001))
+            double absValue = Math.Abs(value);
+            if (absValue != 0.0 && (absValue >= 1000 || absValue < 0.001))
             {
                 string strValue = value.ToString("E2", numberFormatInfo);   // Получение строкового представления
 
