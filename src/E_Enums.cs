@@ -181,7 +181,7 @@ namespace CalculationLib
     {
         public static Array PointTypes
         {
-            // Builds a new array on each call, ordered Sample then Control.
+            // Builds a new array on each call, ordered Sample, Control, Calibrator.
             get { return Enum.GetValues(typeof(E_PointType)); }
         }
     }
